@@ -15,7 +15,7 @@ internal sealed class MessageQueueWorker : QueueWorkerBase
             messages.Add(message);
         }
     }
-    public void EnqueueRange(string[]  messagelines)
+    public void EnqueueRange(string[] messagelines)
     {
         lock (messages)
         {
